@@ -108,8 +108,8 @@ public static class Example
             case "send" when target != null && rest != "":
                 target.SendMessage(rest);
                 break;
-            case "spray" when target != null && Named(rest) != null:
-                target.GetComponent<ParticleSystem>().Hit(Named(rest));
+            case "spray" when target != null && Named(rest) is GameObject hit:
+                target.GetComponent<ParticleSystem>().Hit(hit);
                 break;
             case "wait" when float.TryParse(name, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds):
                 EngineHost.Run(seconds);
