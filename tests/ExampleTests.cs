@@ -22,6 +22,11 @@ public class ExampleTests
         return output.ToString();
     }
 
+    static object LiveJavaReferences()
+    {
+        return typeof(AndroidJavaObject).GetField("live", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+    }
+
     [Fact]
     public void AdsStartUpSetsTheListenerInitialisesTheSdkAndHidesActivation()
     {
@@ -38,6 +43,7 @@ public class ExampleTests
         Assert.Contains("SDK: shown a video\nVideoAdsLoadSuccess\nVideoAdsCallBack", output);
         Assert.Contains("SDK: shown an interstitial", output);
         Assert.Contains("SDK: shown a banner", output);
+        Assert.Equal(0, LiveJavaReferences());
     }
 
     [Fact]
@@ -70,6 +76,8 @@ public class ExampleTests
     public void PauseAndResumeReachTheSdk()
     {
         Assert.Matches("(?s)SDK: paused.*SDK: resumed", Play("pause\nresume"));
+        Assert.Equal(0, LiveJavaReferences());
+        Assert.DoesNotContain("SDK:", Play("pause\nresume", "LinuxPlayer"));
     }
 
     [Fact]

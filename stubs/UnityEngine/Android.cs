@@ -13,10 +13,13 @@ namespace UnityEngine
     public class AndroidJavaObject : IDisposable
     {
         readonly object javaObject;
+        // Java references not yet disposed.
+        static int live;
 
         internal AndroidJavaObject(object javaObject)
         {
             this.javaObject = javaObject;
+            live++;
         }
 
         public void Call(string methodName, params object[] args)
@@ -26,6 +29,7 @@ namespace UnityEngine
 
         public void Dispose()
         {
+            live--;
         }
 
         protected static object Invoke(Type type, object target, string methodName, object[] args)

@@ -49,21 +49,31 @@ namespace com.brirevio.ad
         void onPause()
         {
             Debug.Log("onpause");
-            AndroidJavaClass player = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject jo = player.GetStatic<AndroidJavaObject>("currentActivity");
-            AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager");
-            AndroidJavaObject m_Instance = jc.CallStatic<AndroidJavaObject>("getInstance");
-            m_Instance.Call("onPause", jo);
+            if (Application.platform == RuntimePlatform.Android)
+            {
+                using (AndroidJavaClass player = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaObject jo = player.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager"))
+                using (AndroidJavaObject m_Instance = jc.CallStatic<AndroidJavaObject>("getInstance"))
+                {
+                    m_Instance.Call("onPause", jo);
+                }
+            }
         }
 
         void onResume()
         {
             Debug.Log("onresume");
-            AndroidJavaClass player = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject jo = player.GetStatic<AndroidJavaObject>("currentActivity");
-            AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager");
-            AndroidJavaObject m_Instance = jc.CallStatic<AndroidJavaObject>("getInstance");
-            m_Instance.Call("onResume", jo);
+            if (Application.platform == RuntimePlatform.Android)
+            {
+                using (AndroidJavaClass player = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaObject jo = player.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager"))
+                using (AndroidJavaObject m_Instance = jc.CallStatic<AndroidJavaObject>("getInstance"))
+                {
+                    m_Instance.Call("onResume", jo);
+                }
+            }
 
         }
         /// <summery>
@@ -78,7 +88,7 @@ namespace com.brirevio.ad
                     using (AndroidJavaObject jo = player.GetStatic<AndroidJavaObject>("currentActivity"))
                     {
 
-                        AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager");
+                        using (AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager"))
                         using (AndroidJavaObject m_Instance = jc.CallStatic<AndroidJavaObject>("getInstance"))
                         {
                             Debug.Log("Init");
@@ -106,7 +116,7 @@ namespace com.brirevio.ad
                     using (AndroidJavaObject jo = player.GetStatic<AndroidJavaObject>("currentActivity"))
                     {
 
-                        AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager");
+                        using (AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager"))
                         using (AndroidJavaObject m_Instance = jc.CallStatic<AndroidJavaObject>("getInstance"))
                         {
                             Debug.Log("setListener");
@@ -130,7 +140,7 @@ namespace com.brirevio.ad
                     using (AndroidJavaObject jo = player.GetStatic<AndroidJavaObject>("currentActivity"))
                     {
 
-                        AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager");
+                        using (AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager"))
                         using (AndroidJavaObject m_Instance = jc.CallStatic<AndroidJavaObject>("getInstance"))
                         {
                             Debug.Log("load Video");
@@ -151,7 +161,7 @@ namespace com.brirevio.ad
                     using (AndroidJavaObject jo = player.GetStatic<AndroidJavaObject>("currentActivity"))
                     {
 
-                        AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager");
+                        using (AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager"))
                         using (AndroidJavaObject m_Instance = jc.CallStatic<AndroidJavaObject>("getInstance"))
                         {
                             Debug.Log("load Ins");
@@ -174,7 +184,7 @@ namespace com.brirevio.ad
                     using (AndroidJavaObject jo = player.GetStatic<AndroidJavaObject>("currentActivity"))
                     {
 
-                        AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager");
+                        using (AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager"))
                         using (AndroidJavaObject m_Instance = jc.CallStatic<AndroidJavaObject>("getInstance"))
                         {
                             Debug.Log("show Banner");
@@ -194,7 +204,7 @@ namespace com.brirevio.ad
                     using (AndroidJavaObject jo = player.GetStatic<AndroidJavaObject>("currentActivity"))
                     {
 
-                        AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager");
+                        using (AndroidJavaClass jc = new AndroidJavaClass("com.brirevio.ad.ADManager"))
                         using (AndroidJavaObject m_Instance = jc.CallStatic<AndroidJavaObject>("getInstance"))
                         {
                             Debug.Log("show moregame");
