@@ -4,7 +4,6 @@
  */
 using System;
 using System.Linq;
-using System.Reflection;
 using com.unity3d.player;
 using UnityEngine;
 
