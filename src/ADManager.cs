@@ -17,15 +17,15 @@ public class ADManager : MonoBehaviour
     public Text money;
 
     private int num;
-    private Button Playvideo;
+    private Button playvideoBtn;
 
     // Start is called before the first frame update
     void Start()
     {
         BrireVioAds.getInstance().setlistener();
         BrireVioAds.getInstance().init();
-        Playvideo = playvideo.GetComponent<Button>();
-        Playvideo.onClick.AddListener(Video);
+        playvideoBtn = playvideo.GetComponent<Button>();
+        playvideoBtn.onClick.AddListener(Video);
         Button playinsvideobtn = playinsvideo.GetComponent<Button>();
         playinsvideobtn.onClick.AddListener(InsVideo);
         Button bannerbtn = banner.GetComponent<Button>();
