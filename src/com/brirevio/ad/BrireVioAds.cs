@@ -107,7 +107,7 @@ namespace com.brirevio.ad
         /// <summery>
         /// 设置回调的活动
         /// <summery>
-        private void SetListener(string m_gameObject)
+        private void SetListener(string gameObjectName)
         {
             if (Application.platform == RuntimePlatform.Android)
             {
@@ -120,7 +120,7 @@ namespace com.brirevio.ad
                         using (AndroidJavaObject m_Instance = jc.CallStatic<AndroidJavaObject>("getInstance"))
                         {
                             Debug.Log("setListener");
-                            m_Instance.Call("setListener", jo, m_gameObject);
+                            m_Instance.Call("setListener", jo, gameObjectName);
                         }
                     }
                 }
